@@ -60,7 +60,7 @@ public class SharePopupManager : MonoBehaviour
 		
 	public void SinaButtonPressed()
 	{
-		Debug.Log("-->QQButtonPressed");
+		Debug.Log("-->SinaButtonPressed");
 		FenvozoDB.executeShareRequest("Sina", m_text, m_data, m_code);
 		CloseButtonPressed();		
 	}
