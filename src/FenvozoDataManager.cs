@@ -47,23 +47,23 @@ public class FenvozoDataManager : MonoBehaviour
 	
 	private void AlipayPurchaseSucceded( string mount)
 	{
-		string[] param = Splace(mount);
+		string[] param = Split(mount);
 		CallSuccessBackPay(int.Parse(param[0]), int.Parse(param[1]));
 	}
 	
 	private void ChinaMobilePurchaseSucceded( string mount)
 	{
-		string[] param = Splace(mount);
+		string[] param = Split(mount);
 		CallSuccessBackPay(int.Parse(param[0]), int.Parse(param[1]));
 	}
 	
 	private void CallSucceded( string mount)
 	{
-		string[] param = Splace(mount);
+		string[] param = Split(mount);
 		CallSuccessBackPay(int.Parse(param[0]), int.Parse(param[1]));
 	}
 	
-	private string[] Splace(string str)
+	private string[] Split(string str)
 	{
 		return str.Split('|');
 	}
