@@ -16,14 +16,14 @@ public class FenvozoDataManager : MonoBehaviour
 		
 	}
 	
-	public void CallSuccessBackPay( int mount, int type)
+	public void CallSuccessBackPay( int amount, int type)
 	{
 		if(type == 1)
 		{
-			PlayerProfileManager.instance.AddToTotalCoins(mount);
+			PlayerProfileManager.instance.AddToTotalCoins(amount);
 			string text = LocalizedStringManager.instance.GetString("UI.Shop.CoinsBought");
 			
-			text = text.Replace("#", mount.ToString());
+			text = text.Replace("#", amount.ToString());
 		
 			if (RewardPopupManager.instance!=null)
 			{
@@ -45,21 +45,21 @@ public class FenvozoDataManager : MonoBehaviour
 		}
 	}
 	
-	private void AlipayPurchaseSucceded( string mount)
+	private void AlipayPurchaseSucceded( string amount)
 	{
-		string[] param = Split(mount);
+		string[] param = Split(amount);
 		CallSuccessBackPay(int.Parse(param[0]), int.Parse(param[1]));
 	}
 	
-	private void ChinaMobilePurchaseSucceded( string mount)
+	private void ChinaMobilePurchaseSucceded( string amount)
 	{
-		string[] param = Split(mount);
+		string[] param = Split(amount);
 		CallSuccessBackPay(int.Parse(param[0]), int.Parse(param[1]));
 	}
 	
-	private void CallSucceded( string mount)
+	private void CallSucceded( string amount)
 	{
-		string[] param = Split(mount);
+		string[] param = Split(amount);
 		CallSuccessBackPay(int.Parse(param[0]), int.Parse(param[1]));
 	}
 	
