@@ -77,8 +77,7 @@ public class FenvozoDataManager : MonoBehaviour
 				RewardPopupManager.instance.DisplayPopup( LocalizedStringManager.instance.GetString("UI.ShareComplete") );
 				break;
 			case "inviteok":
-				bool firstInvite = PlayerProfileManager.instance.HasInvite();
-				if(!firstInvite)
+				if(!PlayerProfileManager.instance.HasInvite())
 				{
 					int reward = (int)WebPriceUpdateManager.instance.GetUpdatedVariable("ConnectToFBReward", 2000);
 					PlayerProfileManager.instance.AddToTotalCoins(reward);
